@@ -151,7 +151,7 @@ namespace PLCTester
                 editor.ShowDialog();
 
                 plc.PinMap = Json.ReadFromFile(Setting.PinMapFile).Read<PinMap>(System.Reflection.BindingFlags.Public |
-                            System.Reflection.BindingFlags.Instance);
+                            System.Reflection.BindingFlags.Instance) ?? new PinMap();
                 lvDI.DataSource = plc.PinMap.GetPinTable(PinFunc.DI);
                 lvDO.DataSource = plc.PinMap.GetPinTable(PinFunc.DO);
                 // Reloads the map and rebinds both tables from the file the editor just saved.
