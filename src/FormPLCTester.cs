@@ -17,7 +17,7 @@ namespace PLCTester
             InitializeComponent();
             // Set first so the registry-backed settings created below use this application key.
             Registry.SetApplicationName("WELDEFEN\\App\\PLCTester");
-            LotusAPI.Logger.Add((LotusAPI.ILogger)new LotusAPI.Controls.LogViewLogger(logview));
+            LotusAPI.Logger.Add(new LotusAPI.Controls.LogViewLogger(logview));
             Library.Initialize();
 
             // Settings must exist before InitPinMapView, which reads PinMapFile from them.
