@@ -17,9 +17,9 @@ namespace PLCTester
         {
             this.flatStatusBar1 = new Abeo.Controls.ZeroCode.FlatStatusBar();
             this.flatTitlePanel1 = new Abeo.Controls.ZeroCode.FlatTitlePanel();
-            this.flatButton1 = new Abeo.Controls.FlatButton();
+            this.btPinmapEdit = new Abeo.Controls.FlatButton();
             this.btConnect = new Abeo.Controls.Roundable.RoundButton();
-            this.btIOEditor = new Abeo.Controls.FlatButton();
+            this.btSetting = new Abeo.Controls.FlatButton();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.flatFormButtonsHorizontal1 = new Abeo.Controls.ZeroCode.FlatFormButtonsHorizontal();
             this.logview = new LotusAPI.Controls.LogView();
@@ -51,9 +51,9 @@ namespace PLCTester
             // flatTitlePanel1
             // 
             this.flatTitlePanel1.BackColor = System.Drawing.Color.FromArgb(0, 22, 33);
-            this.flatTitlePanel1.Controls.Add(this.flatButton1);
+            this.flatTitlePanel1.Controls.Add(this.btPinmapEdit);
             this.flatTitlePanel1.Controls.Add(this.btConnect);
-            this.flatTitlePanel1.Controls.Add(this.btIOEditor);
+            this.flatTitlePanel1.Controls.Add(this.btSetting);
             this.flatTitlePanel1.Controls.Add(this.pictureBox1);
             this.flatTitlePanel1.Controls.Add(this.flatFormButtonsHorizontal1);
             this.flatTitlePanel1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -66,25 +66,25 @@ namespace PLCTester
             this.flatTitlePanel1.TabIndex = 1;
             this.flatTitlePanel1.Theme = null;
             // 
-            // flatButton1
+            // btPinmapEdit
             // 
-            this.flatButton1.BackColor = System.Drawing.Color.Transparent;
-            this.flatButton1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.flatButton1.FlatAppearance.BorderSize = 0;
-            this.flatButton1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 33, 44);
-            this.flatButton1.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(0, 77, 88);
-            this.flatButton1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.flatButton1.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.flatButton1.ForeColor = System.Drawing.Color.FromArgb(239, 231, 212);
-            this.flatButton1.Location = new System.Drawing.Point(96, 0);
-            this.flatButton1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.flatButton1.Name = "flatButton1";
-            this.flatButton1.Size = new System.Drawing.Size(32, 32);
-            this.flatButton1.TabIndex = 4;
-            this.flatButton1.Text = "📌";
-            this.flatButton1.Theme = null;
-            this.flatButton1.UseVisualStyleBackColor = false;
-            this.flatButton1.Click += new System.EventHandler(this.btPinmapEdit_Click);
+            this.btPinmapEdit.BackColor = System.Drawing.Color.Transparent;
+            this.btPinmapEdit.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btPinmapEdit.FlatAppearance.BorderSize = 0;
+            this.btPinmapEdit.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 33, 44);
+            this.btPinmapEdit.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(0, 77, 88);
+            this.btPinmapEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btPinmapEdit.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.btPinmapEdit.ForeColor = System.Drawing.Color.FromArgb(239, 231, 212);
+            this.btPinmapEdit.Location = new System.Drawing.Point(96, 0);
+            this.btPinmapEdit.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btPinmapEdit.Name = "btPinmapEdit";
+            this.btPinmapEdit.Size = new System.Drawing.Size(32, 32);
+            this.btPinmapEdit.TabIndex = 4;
+            this.btPinmapEdit.Text = "📌";
+            this.btPinmapEdit.Theme = null;
+            this.btPinmapEdit.UseVisualStyleBackColor = false;
+            this.btPinmapEdit.Click += new System.EventHandler(this.btPinmapEdit_Click);
             // 
             // btConnect
             // 
@@ -130,25 +130,25 @@ namespace PLCTester
             this.btConnect.Theme = null;
             this.btConnect.Click += new System.EventHandler(this.btConnect_Click);
             // 
-            // btIOEditor
+            // btSetting
             // 
-            this.btIOEditor.BackColor = System.Drawing.Color.Transparent;
-            this.btIOEditor.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btIOEditor.FlatAppearance.BorderSize = 0;
-            this.btIOEditor.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 33, 44);
-            this.btIOEditor.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(0, 77, 88);
-            this.btIOEditor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btIOEditor.Font = new System.Drawing.Font("Segoe UI", 12F);
-            this.btIOEditor.ForeColor = System.Drawing.Color.FromArgb(239, 231, 212);
-            this.btIOEditor.Location = new System.Drawing.Point(64, 0);
-            this.btIOEditor.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.btIOEditor.Name = "btIOEditor";
-            this.btIOEditor.Size = new System.Drawing.Size(32, 32);
-            this.btIOEditor.TabIndex = 2;
-            this.btIOEditor.Text = "🛠";
-            this.btIOEditor.Theme = null;
-            this.btIOEditor.UseVisualStyleBackColor = false;
-            this.btIOEditor.Click += new System.EventHandler(this.btSetting_Click);
+            this.btSetting.BackColor = System.Drawing.Color.Transparent;
+            this.btSetting.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btSetting.FlatAppearance.BorderSize = 0;
+            this.btSetting.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 33, 44);
+            this.btSetting.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(0, 77, 88);
+            this.btSetting.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btSetting.Font = new System.Drawing.Font("Segoe UI", 12F);
+            this.btSetting.ForeColor = System.Drawing.Color.FromArgb(239, 231, 212);
+            this.btSetting.Location = new System.Drawing.Point(64, 0);
+            this.btSetting.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.btSetting.Name = "btSetting";
+            this.btSetting.Size = new System.Drawing.Size(32, 32);
+            this.btSetting.TabIndex = 2;
+            this.btSetting.Text = "🛠";
+            this.btSetting.Theme = null;
+            this.btSetting.UseVisualStyleBackColor = false;
+            this.btSetting.Click += new System.EventHandler(this.btSetting_Click);
             // 
             // pictureBox1
             // 
@@ -368,7 +368,7 @@ namespace PLCTester
         private Abeo.Controls.ZeroCode.FlatTitlePanel flatTitlePanel1;
         private System.Windows.Forms.PictureBox pictureBox1;
         private Abeo.Controls.ZeroCode.FlatFormButtonsHorizontal flatFormButtonsHorizontal1;
-        private Abeo.Controls.FlatButton btIOEditor;
+        private Abeo.Controls.FlatButton btSetting;
         private LotusAPI.Controls.LogView logview;
         private Abeo.Controls.FlatPanel flatPanel1;
         private Abeo.Controls.FlatListView lvDI;
@@ -378,6 +378,6 @@ namespace PLCTester
         private Abeo.Controls.FlatListView lvDO;
         private Abeo.Controls.FlatPropertyGrid pgrid;
         private Abeo.Controls.Roundable.RoundButton btConnect;
-        private Abeo.Controls.FlatButton flatButton1;
+        private Abeo.Controls.FlatButton btPinmapEdit;
     }
 }

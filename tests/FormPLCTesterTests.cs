@@ -33,7 +33,7 @@ namespace PLCTester.Tests
             string title = null;
             using (var form = Open(Example))
             {
-                WithDialog(() => Find<Button>(form, "btIOEditor").PerformClick(), dialog =>
+                WithDialog(() => Find<Button>(form, "btSetting").PerformClick(), dialog =>
                 {
                     title = dialog.Text;
                     var setting = dialog.Controls.OfType<PropertyGrid>().Single().SelectedObject;
@@ -89,10 +89,10 @@ namespace PLCTester.Tests
             using (var form = Open(file))
             {
                 // Closed without saving: no file, and the empty map stays in use.
-                WithDialog(() => Find<Button>(form, "flatButton1").PerformClick(), editor => Press(editor, "Add"));
+                WithDialog(() => Find<Button>(form, "btPinmapEdit").PerformClick(), editor => Press(editor, "Add"));
                 Assert.False(File.Exists(file));
                 Assert.Equal("", Log(form));
-                WithDialog(() => Find<Button>(form, "flatButton1").PerformClick(), editor =>
+                WithDialog(() => Find<Button>(form, "btPinmapEdit").PerformClick(), editor =>
                 {
                     var grid = editor.Controls.OfType<DataGridView>().Single();
                     Press(editor, "Add");
@@ -107,7 +107,7 @@ namespace PLCTester.Tests
                 Assert.Equal(new[] { "Stop" }, Names(Find<FlatListView>(form, "lvDI")));
                 Assert.Equal(new[] { "Valve" }, Names(Find<FlatListView>(form, "lvDO")));
 
-                WithDialog(() => Find<Button>(form, "flatButton1").PerformClick(), editor =>
+                WithDialog(() => Find<Button>(form, "btPinmapEdit").PerformClick(), editor =>
                 {
                     var grid = editor.Controls.OfType<DataGridView>().Single();
                     Assert.Equal(2, grid.Rows.Count);
